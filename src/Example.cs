@@ -1,4 +1,4 @@
-// The start: plays the engine's part; reads a frame a line: mouseX mouseY jump (0 or 1).
+// The start: plays the engine's part; a frame a line: mouseX mouseY jump (0 or 1).
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -8,12 +8,13 @@ static class Example
 {
     static void Main(string[] args)
     {
-        Physics.solid = p => p.y <= 1.2f && (p.z >= 2 || p.x >= 0.5f);
+        Physics.solid = p => p.z >= 2 ? p.y <= 2.2f : p.x >= 0.5f && p.y <= 1.2f;
         var player = new Climbing();
         player.transform.position = new Vector3(0, 1, 0);
         var wallRun = new WallRun { transform = player.transform };
         var look = new PlayerLook();
         var camera = new MoveCamera();
+        camera.transform.forward = new(0, 1, 2);
         Camera.main = new Camera { transform = camera.transform };
         Set(wallRun, "orientation", look.transform);
         Set(look, "orientation", look.transform);

@@ -33,7 +33,7 @@ namespace UnityEngine
         public float x, y;
     }
 
-    public enum CursorLockMode { None, Locked }
+    public enum CursorLockMode { Locked }
 
     public static class Cursor
     {

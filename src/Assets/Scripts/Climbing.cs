@@ -40,7 +40,7 @@ public class Climbing : MonoBehaviour
         if (Physics.Raycast(mainCamera.transform.position, mainCamera.transform.forward, out RaycastHit hit, raycastDistance, vaultLayerMask)) 
         {
             CanClimb = true;
-            targetPosition = new Vector3(this.transform.position.x, hit.point.y + this.transform.position.y, this.transform.position.z);
+            targetPosition = new Vector3(this.transform.position.x, hit.point.y, this.transform.position.z);
         }
         else
         {
