@@ -27,8 +27,7 @@ public class Climbing : MonoBehaviour
         vaultDetection();
         if (inputManager.GetPlayerJumped() && CanClimb)
         {
-            var time = Time.deltaTime / time_climb;
-            this.transform.position = Vector3.Lerp(this.transform.position, targetPosition, time);
+            this.transform.position = Vector3.Lerp(this.transform.position, targetPosition, Time.deltaTime / time_climb);
         }   
     
     }
